@@ -22,7 +22,7 @@ namespace Blank.Resources
         {
             // The pack URI names this assembly's component resource, so the dictionary loads from
             // Images.xaml compiled into Blank.Client.Design.
-            var uri = new Uri("/Blank.Client.Design;component/Resources/Images.xaml");
+            var uri = new Uri("/Blank.Client.Design;component/Resources/Images.xaml", UriKind.Relative);
             // The dictionary is built once in the static constructor and shared by every provider
             // instance that MEF creates.
             Resources = new ResourceDictionary();

@@ -1,0 +1,11 @@
+
+namespace LightSwitchApplication.UserCode
+{
+    /// <summary>
+    /// The contract of the screen that hosts InventoryUI.
+    /// </summary>
+    public interface IInventoryManagement
+    {
+        void GetExistingInventory();
+    }
+}
