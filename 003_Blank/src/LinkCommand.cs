@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using Microsoft.LightSwitch;
 using Microsoft.LightSwitch.Threading;
 using Microsoft.LightSwitch.Details;
@@ -23,8 +24,9 @@ namespace Blank
             // throws here.
             IBusinessCommand businessCommand = (IBusinessCommand)command.ExecutableObject;
             IDispatcherObject dispatcher = businessCommand as IDispatcherObject;
-            // CanExecute and Execute run later on the command's own dispatcher. This method
-            // returns without waiting for them.
+            // CanExecute and Execute run on the command's own dispatcher. This method waits for
+            // them, so it returns their result.
+            ManualResetEventSlim done = new ManualResetEventSlim();
             dispatcher.Dispatcher.BeginInvoke(() => {
                 if (businessCommand.CanExecute)
                 {
@@ -34,7 +36,9 @@ namespace Blank
                 {
                     cmdResult = "Unable to execute link.";
                 }
+                done.Set();
             });
+            done.Wait();
             return cmdResult;
         }
 
