@@ -7,7 +7,7 @@ using System.ComponentModel.Composition;
 
 namespace Blank.Resources
 {
-    [ResourceProviderAttribute("Images")]
+    [ResourceProvider("Images")]
     [Export(typeof(IResourceProvider))]
     internal class BlankImageProvider : IResourceProvider
     {
@@ -17,10 +17,8 @@ namespace Blank.Resources
         /// </summary>
         static BlankImageProvider()
         {
-            string resourcePath = @"/Blank.Design;component/Resources/Images.xaml";
-            Uri resource = new Uri(string.Concat("pack://application:,,,", resourcePath));
             Resources = new ResourceDictionary();
-            Resources.Source = resource;
+            Resources.Source = new Uri("pack://application:,,,/Blank.Design;component/Resources/Images.xaml");
         }
 
         public Object GetResource(String resourceId, CultureInfo cultureInfo)
