@@ -27,7 +27,7 @@ namespace Blank
                 if (navItem is INavigationGroup)
                 {
                     // Groups recurse, so nested groups print depth-first under their parent.
-                    result.Append(DisplayGroup((navItem as INavigationGroup)));
+                    result.Append(DisplayGroup(navItem as INavigationGroup));
                 }
 
                 else if (navItem is INavigationScreen)
@@ -35,7 +35,7 @@ namespace Blank
                     // The default is compared by reference against the view model's top-level
                     // DefaultItem. A null default marks nothing.
                     bool isDefault = ServiceProxy.NavigationViewModel.DefaultItem != null && ServiceProxy.NavigationViewModel.DefaultItem == navItem;
-                    result.Append(DisplayLink((navItem as INavigationScreen), isDefault));
+                    result.Append(DisplayLink(navItem as INavigationScreen, isDefault));
                 }
             }
             result.Append(DisplayActiveLinks());
@@ -61,7 +61,7 @@ namespace Blank
             {
                 if (navItem is INavigationGroup)
                 {
-                    result.Append(DisplayGroup((navItem as INavigationGroup)));
+                    result.Append(DisplayGroup(navItem as INavigationGroup));
                 }
 
                 else if (navItem is INavigationScreen)
@@ -69,7 +69,7 @@ namespace Blank
                     // Within a group, the default comes from that group's DefaultChild rather than
                     // the top-level DefaultItem.
                     bool isDefault = navGroup.DefaultChild != null && navGroup.DefaultChild == navItem;
-                    result.Append(DisplayLink((navItem as INavigationScreen), isDefault));
+                    result.Append(DisplayLink(navItem as INavigationScreen, isDefault));
                 }
             }
               
@@ -99,7 +99,7 @@ namespace Blank
                 {
                     IScreenObject screenObject = ClientApplicationProvider.Current.Details.GetScreen(screen);
 
-                    int count = 0;
+                    int count;
                     if (!appScreens.TryGetValue(screenObject.Name, out count))
                     {
                         appScreens.Add(screenObject.Name, 1);
@@ -107,7 +107,7 @@ namespace Blank
                     }
                     else
                     {
-                        appScreens[screenObject.Name] = count = count + 1;
+                        appScreens[screenObject.Name] = count + 1;
                     }
                 }
 
