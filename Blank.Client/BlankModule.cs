@@ -4,7 +4,7 @@ namespace Blank
     {
         public const string Name = "Blank";
 
-        const string ModulePrefix = "Blank:";
+        const string ModulePrefix = Name + ":";
         public static class MyShell
         {
             const string Name = "MyShell";
